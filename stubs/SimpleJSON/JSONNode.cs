@@ -1,6 +1,5 @@
 // Stand-in for SimpleJSON's JSONNode, which no registry serves: a small replacement on System.Text.Json
 // with only the members that GetJSON calls.
-using System.Linq;
 using System.Text.Json;
 
 namespace SimpleJSON
@@ -35,7 +34,7 @@ namespace SimpleJSON
 
         public int Count
         {
-            get { return element.ValueKind == JsonValueKind.Array ? element.GetArrayLength() : element.EnumerateObject().Count(); }
+            get { return element.GetArrayLength(); }
         }
 
         public static implicit operator string(JSONNode node)
