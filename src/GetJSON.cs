@@ -41,9 +41,9 @@ public class GetJSON : MonoBehaviour
         if (instance == null) {
             instance = this;
         } else if (instance != this) {
-            // A duplicate destroys its object but still runs the lines below, so it also
-            // subscribes to scene changes.
+            // A duplicate destroys its object and stops here, so it never subscribes to scene changes.
             Destroy (this.gameObject);
+            return;
         }
         DontDestroyOnLoad(this.gameObject);
 

@@ -66,10 +66,13 @@ public class GetJSONTests
     public void RetriesOnSceneChangeUntilLoaded()
     {
         var ads = Add();
+        var duplicate = Add();
         Assert.Null(ads.getRedesNombres());
         Serve();
         SceneManager.LoadScene("Menu");
         Assert.Equal(60, ads.getSegundosInters());
+        // The destroyed duplicate no longer listens to scene changes.
+        Assert.Null(duplicate.getRedesNombres());
         Serve("[\"other\"]");
         SceneManager.LoadScene("Game");
         Assert.Equal(3, ads.getRedesNombres().Length);
