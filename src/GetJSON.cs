@@ -92,7 +92,7 @@ public class GetJSON : MonoBehaviour
         myJSON = JSONNode.Parse(wwwContent.text);
 
         cascadaBanner = new int[numRedes];
-        cascadaBannerSTR = (string)myJSON["cadenaBanner"];
+        cascadaBannerSTR = myJSON["cadenaBanner"];
         for (var j = 0; j < numRedes; j++)
         {
             // One digit per network: "3120" gives 3,1,2,0. The string must have at least numRedes
@@ -101,7 +101,7 @@ public class GetJSON : MonoBehaviour
         }
 
         cascadaInter = new int[numRedes];
-        cascadaInterSTR = (string)myJSON["cadenaInter"];
+        cascadaInterSTR = myJSON["cadenaInter"];
         for (var j = 0; j < numRedes; j++)
         {
             cascadaInter[j] = int.Parse(cascadaInterSTR[j].ToString());
