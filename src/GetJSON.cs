@@ -145,8 +145,7 @@ public class GetJSON : MonoBehaviour
     }
     public string getInterstitial()
     {
-        // Rotation wraps to 0 after the last entry; numInters of zero would make the modulo-free
-        // wrap index 0 on an empty list.
+        // Rotation wraps to 0 after the last entry; with no entries the index stays at 0.
         var texto = (string)myJSON["inters"][interActual.ToString()];
         interActual++;
         if (interActual >= numInters)
